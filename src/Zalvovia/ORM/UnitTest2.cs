@@ -1,0 +1,109 @@
+using System;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Zalvovia.ORM.Data;
+using Zalvovia.ORM.Data.Pastel;
+using Zalvovia.ORM.Data.Vehicle;
+
+namespace Zalvovia.ORM
+{
+    /// <summary>
+    /// Integration tests that need live database servers, so they can only pass where those servers
+    /// and databases are reachable.
+    /// </summary>
+    [TestClass]
+    public class UnitTest2
+    {
+        [TestMethod]
+        public void TestSql()
+        {
+            // Picks SQL Server instances by a substring of the server name, then walks every
+            // database on each match.
+            var sqlcontext = new SqlServerContext();
+
+            foreach (IServerInstance instance in System.Linq.Enumerable.Where(sqlcontext.ServerInstances,
+                dbInstanceInfo => dbInstanceInfo.Server.Contains("dbserver.example\\MSSQL")))
+            {
+                instance.Connect("<password>");
+
+                foreach (string s in instance.DbNameList)
+                {
+                    if (s == "Midrand")
+                    {
+                        // The connection has to be switched to the database before the context is
+                        // built, so that the context reads from that database.
+                        instance.Connection.ChangeDatabase(s);
+
+                        var sqlconext = new SqlDbContext(instance);
+
+                        // The test loads every transaction header and then resolves each one's
+                        // linked records.
+                        var vhcList=sqlconext.GetAll<TransactionHeaderBase>();
+
+                        foreach (var vhItemProxy in vhcList)
+                        {
+                            // Fills the [Link] properties, such as Lines and Booking, one header
+                            // at a time.
+                            sqlconext.LoadMappings(vhItemProxy);
+                        }
+                    }
+                }
+            }
+        }
+
+        [TestMethod]
+        public void TestOleDbContext()
+        {
+            // Opens an Access file through the Jet OLE DB provider, so the test needs that
+            // provider and the file path to exist.
+            var conn =
+                new System.Data.OleDb.OleDbConnection(
+                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=J:\\2Hire\\Zalvovia\\Zalvovia Equipment Hire.mdb;Jet OLEDB:Database Password=<password>;");
+
+            var cxt = new OleDbContext(new OleDbServerInstance(conn));
+
+            var list1 = cxt.GetAll<TransactionHeaderBase>();
+
+            // First throws if the table is empty, so the test assumes at least one header row.
+            var transactionHeaderBase = System.Linq.Enumerable.First(list1);
+            // Writes the unchanged record back, which exercises the update path without changing
+            // any data.
+            cxt.Update(transactionHeaderBase);
+            
+        }
+       
+        [TestMethod]
+        public void TestMethod1()
+        {
+            var sqlcontext = new PsqlServerContext();
+
+            foreach (IServerInstance instance in System.Linq.Enumerable.Where(sqlcontext.ServerInstances,
+                instance => instance.Server == "dbserver.example"))
+            {
+                // Connects to Pervasive with empty credentials.
+                instance.Connect("","");
+
+                foreach (string s in System.Linq.Enumerable.Where(instance.DbNameList,
+                   sdbname => sdbname == "TRADING1"))
+                {
+                    instance.Connection.ChangeDatabase(s);
+
+                    DbContext sqlconext = new PsqlDbContext(instance);
+
+                    // Loads customers where the CustomerDesc column matches the given value; First
+                    // throws if there is no match.
+                    var clientitem = System.Linq.Enumerable.First(sqlconext.GetAll<CustomerMaster>("Sample Customer (TA0)", "CustomerDesc"));
+
+                    sqlconext.LoadMappings(clientitem);
+
+                    foreach (var customerStatement in clientitem.Transactions)
+                    {
+                        // The loop body is empty, so the date check has no effect.
+                        if (customerStatement.DDate > DateTime.Now.AddMonths(-12))
+                        {
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
