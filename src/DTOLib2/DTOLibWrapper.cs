@@ -53,6 +53,18 @@ namespace DTOLib2
             get;
         }
     }
+
+    /// <summary>
+    /// The databases that a session's server holds; foreach walks them as DtoDatabase items.
+    /// </summary>
+    public interface DtoDatabases : System.Collections.IEnumerable
+    {
+    }
+
+    public interface DtoDatabase
+    {
+        string Name { get; }
+    }
   }
 namespace DTOLib2
 {
