@@ -155,7 +155,8 @@ namespace Zalvovia.ORM.Data
 		}
 
 		/// <summary>
-		/// These fields hold deposit card details as plain strings.
+		/// These fields hold deposit card details as plain strings; the security code is kept out
+		/// of the table.
 		/// </summary>
 		private string _dcccNumber = "";
 		public string DCCCNumber
@@ -186,6 +187,7 @@ namespace Zalvovia.ORM.Data
 		}
 
 		private string _cvvNum = "";
+		[NormalProperty]
 		public string CVVNum
 		{
 			get { return _cvvNum; }

@@ -121,6 +121,20 @@ namespace Zalvovia.ORM
         }
 
         [TestMethod]
+        public void UpdateKeepsTheCardSecurityCodeOutOfBookings()
+        {
+            Execute("Access", "CREATE TABLE Bookings (" + string.Join(", ", typeof(BookingBase).GetProperties().Select(p => p.Name)) + ")");
+            Execute("Access", "INSERT INTO Bookings (BookingNumber) VALUES (@p0)", 7);
+
+            var context = new OleDbContext(Open("Access"));
+            context.Update(new BookingBase { BookingNumber = 7, DCCType = "Visa", CVVNum = "123" });
+
+            BookingBase booking = context.GetAll<BookingBase>().Single();
+            Assert.AreEqual("Visa", booking.DCCType);
+            Assert.AreEqual("", booking.CVVNum);
+        }
+
+        [TestMethod]
         public void DbNameListNamesTheResultForAServerThatIsNotThere()
         {
             var instance = new PsqlServerInstance("nosuchserver.invalid");

@@ -55,7 +55,7 @@ namespace Zalvovia.ORM
         {
             // Opens an Access file through the Jet OLE DB provider, so the test needs that
             // provider and the file path to exist.
-            var conn =
+            using var conn =
                 new System.Data.OleDb.OleDbConnection(
                     "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=J:\\2Hire\\Zalvovia\\Zalvovia Equipment Hire.mdb;Jet OLEDB:Database Password=<password>;");
 

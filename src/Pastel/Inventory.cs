@@ -7,7 +7,7 @@ namespace Zalvovia.ORM.Data.Pastel
 	public class Inventory
 	{
 		public string Category { get;set;}
-		[Identity(true)]
+		[Identity(false)]
 		public string ItemCode { get; set; }
 
 		public string Description { get; set; }
