@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Zalvovia.ORM.Data;
 using Zalvovia.ORM.Data.Pastel;
@@ -18,9 +19,9 @@ namespace Zalvovia.ORM
         {
             // Picks SQL Server instances by a substring of the server name, then walks every
             // database on each match.
-            var sqlcontext = new SqlServerContext();
+            var serverContext = new SqlServerContext();
 
-            foreach (IServerInstance instance in System.Linq.Enumerable.Where(sqlcontext.ServerInstances,
+            foreach (IServerInstance instance in serverContext.ServerInstances.Where(
                 dbInstanceInfo => dbInstanceInfo.Server.Contains("dbserver.example\\MSSQL")))
             {
                 instance.Connect("<password>");
@@ -33,17 +34,17 @@ namespace Zalvovia.ORM
                         // built, so that the context reads from that database.
                         instance.Connection.ChangeDatabase(s);
 
-                        var sqlconext = new SqlDbContext(instance);
+                        var dbContext = new SqlDbContext(instance);
 
                         // The test loads every transaction header and then resolves each one's
                         // linked records.
-                        var vhcList=sqlconext.GetAll<TransactionHeaderBase>();
+                        var headers=dbContext.GetAll<TransactionHeaderBase>();
 
-                        foreach (var vhItemProxy in vhcList)
+                        foreach (var header in headers)
                         {
                             // Fills the [Link] properties, such as Lines and Booking, one header
                             // at a time.
-                            sqlconext.LoadMappings(vhItemProxy);
+                            dbContext.LoadMappings(header);
                         }
                     }
                 }
@@ -61,10 +62,10 @@ namespace Zalvovia.ORM
 
             var cxt = new OleDbContext(new OleDbServerInstance(conn));
 
-            var list1 = cxt.GetAll<TransactionHeaderBase>();
+            var headers = cxt.GetAll<TransactionHeaderBase>();
 
             // First throws if the table is empty, so the test assumes at least one header row.
-            var transactionHeaderBase = System.Linq.Enumerable.First(list1);
+            var transactionHeaderBase = headers.First();
             // Writes the unchanged record back, which exercises the update path without changing
             // any data.
             cxt.Update(transactionHeaderBase);
@@ -72,30 +73,30 @@ namespace Zalvovia.ORM
         }
        
         [TestMethod]
-        public void TestMethod1()
+        public void TestPsql()
         {
-            var sqlcontext = new PsqlServerContext();
+            var serverContext = new PsqlServerContext();
 
-            foreach (IServerInstance instance in System.Linq.Enumerable.Where(sqlcontext.ServerInstances,
+            foreach (IServerInstance instance in serverContext.ServerInstances.Where(
                 instance => instance.Server == "dbserver.example"))
             {
                 // Connects to Pervasive with empty credentials.
                 instance.Connect("","");
 
-                foreach (string s in System.Linq.Enumerable.Where(instance.DbNameList,
+                foreach (string s in instance.DbNameList.Where(
                    sdbname => sdbname == "TRADING1"))
                 {
                     instance.Connection.ChangeDatabase(s);
 
-                    DbContext sqlconext = new PsqlDbContext(instance);
+                    DbContext dbContext = new PsqlDbContext(instance);
 
                     // Loads customers where the CustomerDesc column matches the given value; First
                     // throws if there is no match.
-                    var clientitem = System.Linq.Enumerable.First(sqlconext.GetAll<CustomerMaster>("Sample Customer (TA0)", "CustomerDesc"));
+                    var customer = dbContext.GetAll<CustomerMaster>("Sample Customer (TA0)", "CustomerDesc").First();
 
-                    sqlconext.LoadMappings(clientitem);
+                    dbContext.LoadMappings(customer);
 
-                    foreach (var customerStatement in clientitem.Transactions)
+                    foreach (var customerStatement in customer.Transactions)
                     {
                         // The loop body is empty, so the date check has no effect.
                         if (customerStatement.DDate > DateTime.Now.AddMonths(-12))
