@@ -12,7 +12,7 @@ namespace Zalvovia.ORM
     /// and databases are reachable.
     /// </summary>
     [TestClass]
-    public class UnitTest2
+    public class LiveServerTests
     {
         [TestMethod]
         public void TestSql()
